@@ -57,7 +57,11 @@ namespace Stubs
             byte[] body = new byte[0];
             if (tile.Success)
             {
-                body = DrawTile(tile.Groups[1].Value, int.Parse(tile.Groups[2].Value), int.Parse(tile.Groups[3].Value));
+                // libgdiplus draws text from one thread at a time only; seen crashing otherwise.
+                lock (listener)
+                {
+                    body = DrawTile(tile.Groups[1].Value, int.Parse(tile.Groups[2].Value), int.Parse(tile.Groups[3].Value));
+                }
                 context.Response.ContentType = "image/jpeg";
             }
             else if (path == "/obce.xml")
