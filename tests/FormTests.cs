@@ -63,7 +63,6 @@ namespace Cesticky.Tests
                 };
                 timer.Start();
                 action();
-                PumpUntil(() => true);
             }
             return text;
         }
