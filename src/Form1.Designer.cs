@@ -215,7 +215,7 @@ namespace Cesticky
             // 
             this.zoomUpDown.Location = new System.Drawing.Point(65, 90);
             this.zoomUpDown.Maximum = new decimal(new int[] {
-            9,
+            5,
             0,
             0,
             0});

@@ -13,7 +13,7 @@ namespace Cesticky
     public partial class Form1 : Form
     {
         MapTilesContainer mapBorder;
-        private List<Obec> Obce;
+        private List<Obec> Obce = new List<Obec>();
 
 
         public Form1()
@@ -98,7 +98,9 @@ namespace Cesticky
         }
 
         /// <summary>
-        /// Zoom is limited to 0..9 by the designer, so this returns 1..512; zoom 3 gives 8.
+        /// Zoom is limited to 0..5 by the designer, so this returns 1..32; zoom 3 gives 8. At zoom
+        /// 5 the grid is 6144 tiles and 24576 pixels wide; zoom 6 passes the window size limit
+        /// of 32767 pixels and the Windows limit of 10000 window handles.
         /// </summary>
         public int GetZoomMultiplier()
         {
@@ -109,15 +111,16 @@ namespace Cesticky
 
         private void connectButton_Click(object sender, EventArgs e)
         {
-            foreach (Control ctrl in mapBorder.Controls)
+            foreach (Control ctrl in mapBorder.Controls.Cast<Control>().ToList())
             {
                 ctrl.Dispose();
             }
             mapBorder.Controls.Clear();
 
-            // DoEvents below can process clicks mid-build, so jumping stays off until the grid is
-            // complete.
+            // DoEvents below can process clicks mid-build, so jumping and connecting stay off until
+            // the grid is complete.
             jumpingGroupbox.Enabled = false;
+            connectButton.Enabled = false;
 
             int multiplier = GetZoomMultiplier();
             // The grid is 3·2^z by 2·2^z tiles. Zoom 2 gives 12×8 = 96 tiles and a 3072×2048 pixel
@@ -162,8 +165,8 @@ namespace Cesticky
             mapBorder.LoadTiles();
 
             // skok menu
-            skokXUpDown.Maximum = xRequests;
-            skokYUpDown.Maximum = yRequests;
+            skokXUpDown.Maximum = xRequests - 1;
+            skokYUpDown.Maximum = yRequests - 1;
 
             // Lowering Maximum can leave Value above it, so clamp explicitly.
             if (skokXUpDown.Value > skokXUpDown.Maximum)
@@ -178,6 +181,7 @@ namespace Cesticky
             LoadObce();
 
             jumpingGroupbox.Enabled = true;
+            connectButton.Enabled = true;
 
         }
 
@@ -204,30 +208,43 @@ namespace Cesticky
             obce.DtdProcessing = DtdProcessing.Ignore;
             Obce = new List<Obec>();
 
-            while (obce.Read())
+            // An unreachable server or a malformed list is reported; the municipalities read so far
+            // stay, and the connect completes.
+            try
             {
-                if (obce.IsStartElement("obec"))
+                while (obce.Read())
                 {
-                    try
+                    if (obce.IsStartElement("obec"))
                     {
-                        // Attributes are read by position (name, x, y), not by name. A bad element
-                        // is reported and skipped, and the rest still load.
-                        Obce.Add(new Obec(
-                            obce.GetAttribute(0),
-                            long.Parse(obce.GetAttribute(1)),
-                            long.Parse(obce.GetAttribute(2))));
+                        try
+                        {
+                            // Attributes are read by position (name, x, y), not by name. A bad element
+                            // is reported and skipped, and the rest still load.
+                            Obce.Add(new Obec(
+                                obce.GetAttribute(0),
+                                long.Parse(obce.GetAttribute(1)),
+                                long.Parse(obce.GetAttribute(2))));
 
-                        obceCombobox.Items.Add(obce.GetAttribute(0));
+                            obceCombobox.Items.Add(obce.GetAttribute(0));
 
+                        }
+                        catch(Exception ex)
+                        {
+                            MessageBox.Show("Některou z obcí se nepodařilo načíst - řádek " + obce.LineNumber + ".\n" + ex.Message);
+                        }
                     }
-                    catch(Exception ex)
-                    {
-                        MessageBox.Show("Některou z obcí se nepodařilo načíst - řádek " + obce.LineNumber + ".\n" + ex.Message);
-                    }
-                }
 
                 
 
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Seznam obcí se nepodařilo načíst.\n" + ex.Message);
+            }
+            finally
+            {
+                obce.Close();
             }
 
 

@@ -15,12 +15,18 @@ namespace Cesticky.Tests
     /// </summary>
     public class MapTests
     {
-        static string StartServer(string obceFile)
+        static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            return port;
+        }
+
+        static string StartServer(string obceFile)
+        {
+            int port = FreePort();
             new TileServer("http://127.0.0.1:" + port + "/", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, obceFile));
             return "127.0.0.1:" + port;
         }
@@ -53,9 +59,22 @@ namespace Cesticky.Tests
                 Assert.Equal("24", Find<Label>(form, "totalLoadNumLabel").Text);
                 Assert.Equal(24, Find<ProgressBar>(form, "loadingProgressBar").Value);
                 Assert.True(Find<GroupBox>(form, "jumpingGroupbox").Enabled);
-                Assert.Equal(6, Find<NumericUpDown>(form, "skokXUpDown").Maximum);
-                Assert.Equal(4, Find<NumericUpDown>(form, "skokYUpDown").Maximum);
+                Assert.Equal(5, Find<NumericUpDown>(form, "skokXUpDown").Maximum);
+                Assert.Equal(3, Find<NumericUpDown>(form, "skokYUpDown").Maximum);
                 Assert.Contains("Františkovy Lázně", Find<ComboBox>(form, "obceCombobox").Items.Cast<string>());
+
+                // Connecting again, with one more click while the grid is built, replaces the tiles once.
+                Button connect = Find<Button>(form, "connectButton");
+                form.BeginInvoke(new Action(connect.PerformClick));
+                connect.PerformClick();
+                PumpUntil(() => loaded.Text == "24");
+                Assert.All(tiles, t => Assert.True(t.IsDisposed));
+                Assert.Equal(24, container.Controls.Count);
+
+                // The largest zoom's grid still fits a window, at most 32767 pixels wide.
+                var zoom = Find<NumericUpDown>(form, "zoomUpDown");
+                zoom.Value = zoom.Maximum;
+                Assert.InRange(3 * 256 * form.GetZoomMultiplier(), 1, short.MaxValue);
             }
         }
 
@@ -69,6 +88,19 @@ namespace Cesticky.Tests
             {
                 Assert.StartsWith("Některou z obcí se nepodařilo načíst - řádek 4.", message);
                 Assert.Equal(new[] { "Cheb", "Sokolov" }, Find<ComboBox>(form, "obceCombobox").Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void AnUnreachableServerIsReportedAndTheGridStaysUsable()
+        {
+            Form1 form = null;
+            string message = CloseMessageBox(() => form = Connect("127.0.0.1:" + FreePort(), 0));
+            using (form)
+            {
+                Assert.StartsWith("Seznam obcí se nepodařilo načíst.", message);
+                Assert.True(Find<GroupBox>(form, "jumpingGroupbox").Enabled);
+                Assert.True(Find<Button>(form, "connectButton").Enabled);
             }
         }
 
