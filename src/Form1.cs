@@ -104,9 +104,7 @@ namespace Cesticky
         /// </summary>
         public int GetZoomMultiplier()
         {
-            double mult = Math.Pow(2, (int)zoomUpDown.Value); // 2^X
-            int zoom =(int)mult;
-            return zoom;
+            return (int)Math.Pow(2, (int)zoomUpDown.Value); // 2^X
         }
 
         private void connectButton_Click(object sender, EventArgs e)
