@@ -45,7 +45,7 @@ namespace Cesticky
         {
         }
 
-        private void mapCanvas_MouseDown(object sender, MouseEventArgs e)
+        private void mapBorder_MouseDown(object sender, MouseEventArgs e)
         {
             dragStart = e.Location;
         }
@@ -54,7 +54,7 @@ namespace Cesticky
         /// Moves the map by the distance between press and release; press at X 10 and release at X
         /// 50 shifts it 40 pixels right.
         /// </summary>
-        private void mapCanvas_MouseUp(object sender, MouseEventArgs e)
+        private void mapBorder_MouseUp(object sender, MouseEventArgs e)
         {
             int x = 0;
             if (e.Location.X > dragStart.X)
@@ -78,7 +78,7 @@ namespace Cesticky
             mapBorder.Location = new Point(x, y); // souradnice mapy
         }
 
-        private void mapCanvas_MouseMove(object sender, MouseEventArgs e)
+        private void mapBorder_MouseMove(object sender, MouseEventArgs e)
         {
         }
 
@@ -91,9 +91,9 @@ namespace Cesticky
             // Real size is set on each connect from the zoom level.
             mapBorder.Size = new Size(1, 1);
             mapBorder.BackColor = Color.White;
-            mapBorder.MouseUp += new MouseEventHandler(this.mapCanvas_MouseUp);
-            mapBorder.MouseDown += new MouseEventHandler(this.mapCanvas_MouseDown);
-            mapBorder.MouseMove += new MouseEventHandler(this.mapCanvas_MouseMove);
+            mapBorder.MouseUp += new MouseEventHandler(this.mapBorder_MouseUp);
+            mapBorder.MouseDown += new MouseEventHandler(this.mapBorder_MouseDown);
+            mapBorder.MouseMove += new MouseEventHandler(this.mapBorder_MouseMove);
             mapCanvas.Controls.Add(mapBorder);
         }
 
