@@ -304,8 +304,8 @@ namespace Cesticky
             var xx = Obce.Where(ob => ob.Name.Contains("Františkovy"));
             foreach (var x in xx)
             {
-               int X = (int)((double)x.RealX / ((double)768 * Math.Pow(2, 9)));
-                int Y = (int)((double)x.RealY / ((double)512 * Math.Pow(2, 9)));
+               int X = (int)(x.RealX / (768 * Math.Pow(2, 9)));
+                int Y = (int)(x.RealY / (512 * Math.Pow(2, 9)));
 
                 X *= 2; // position is multiply by 2
                 Y *= 2;
